@@ -46,7 +46,8 @@ namespace cybero.Controls {
 
         private bool hotTrack = true;
 
-        private Color hotTrackColor = SystemColors.HotTrack;
+        // Light, so that the text on the line stays readable.
+        private Color hotTrackColor = Color.LightSteelBlue;
 
         private bool contextMenuEnabled = true;
 
@@ -59,6 +60,12 @@ namespace cybero.Controls {
 
         // Inside the border, the scroll bars and the padding.
         private Rectangle textArea;
+
+        // The line under the mouse while hot track is on, else -1.
+        private int hotLine = -1;
+
+        // The form gives the viewer no menu, so it has its own.
+        private readonly ContextMenuStrip menu = new ContextMenuStrip();
 
         #endregion
 
@@ -107,8 +114,27 @@ namespace cybero.Controls {
             this.hScrollBar.ValueChanged += this.ScrollBar_ValueChanged;
             this.Controls.Add(this.vScrollBar);
             this.Controls.Add(this.hScrollBar);
+            this.AddMenuItem("Upper Case", () => this.UpperCase, value => this.UpperCase = value);
+            this.AddMenuItem("Show Address", () => this.ShowAddress, value => this.ShowAddress = value);
+            this.AddMenuItem("Show Text Block", () => this.ShowTextBlock, value => this.ShowTextBlock = value);
+            this.AddMenuItem("Show Byte Padding", () => this.ShowPadding, value => this.ShowPadding = value);
             this.MeasureCell();
             this.UpdateLayout();
+        }
+
+        private void AddMenuItem(string text, System.Func<bool> get, System.Action<bool> set) {
+            ToolStripMenuItem item = new ToolStripMenuItem(text);
+            // The check shows the flag's state when the menu opens; a click toggles it.
+            this.menu.Opening += delegate { item.Checked = get(); };
+            item.Click += delegate { set(!get()); };
+            this.menu.Items.Add(item);
+        }
+
+        protected override void Dispose(bool disposing) {
+            if (disposing) {
+                this.menu.Dispose();
+            }
+            base.Dispose(disposing);
         }
 
         #endregion
@@ -391,13 +417,20 @@ namespace cybero.Controls {
             // One more row and column than fit whole, so a cut one shows in part.
             int rows = this.textArea.Height / this.cellSize.Height + 1;
             int columns = this.textArea.Width / this.cellSize.Width + 1;
+            Color foreColor = this.Enabled ? this.ForeColor : SystemColors.GrayText;
             for (int row = 0; row < rows && this.vScrollBar.Value + row < lines; row++) {
+                int line = this.vScrollBar.Value + row;
                 int y = this.textArea.Top + row * this.cellSize.Height;
-                string text = this.GetText(this.vScrollBar.Value + row, this.hScrollBar.Value, columns);
+                if (line == this.hotLine && this.hotTrack && this.Enabled) {
+                    using (SolidBrush brush = new SolidBrush(this.hotTrackColor)) {
+                        graphics.FillRectangle(brush, this.textArea.Left, y, this.textArea.Width, this.cellSize.Height);
+                    }
+                }
+                string text = this.GetText(line, this.hScrollBar.Value, columns);
                 for (int i = 0; i < text.Length; i++) {
                     if (' ' != text[i]) {
                         TextRenderer.DrawText(graphics, text[i].ToString(), this.Font,
-                            new Point(this.textArea.Left + i * this.cellSize.Width, y), this.ForeColor, HexViewer.CellFormat);
+                            new Point(this.textArea.Left + i * this.cellSize.Width, y), foreColor, HexViewer.CellFormat);
                     }
                 }
             }
@@ -438,7 +471,50 @@ namespace cybero.Controls {
                 int value = this.vScrollBar.Value - e.Delta / 120 * SystemInformation.MouseWheelScrollLines;
                 this.vScrollBar.Value = System.Math.Max(0, System.Math.Min(last, value));
             }
+            // Another line is under the mouse now.
+            this.SetHotLine(this.GetLineAt(e.Location));
             base.OnMouseWheel(e);
+        }
+
+        protected override void OnMouseMove(MouseEventArgs e) {
+            this.SetHotLine(this.GetLineAt(e.Location));
+            base.OnMouseMove(e);
+        }
+
+        protected override void OnMouseLeave(System.EventArgs e) {
+            this.SetHotLine(-1);
+            base.OnMouseLeave(e);
+        }
+
+        protected override void OnMouseUp(MouseEventArgs e) {
+            if (MouseButtons.Right == e.Button && this.contextMenuEnabled && this.Enabled) {
+                this.menu.Show(this, e.Location);
+            }
+            base.OnMouseUp(e);
+        }
+
+        protected override void OnEnabledChanged(System.EventArgs e) {
+            this.SetHotLine(-1);
+            this.Invalidate();
+            base.OnEnabledChanged(e);
+        }
+
+        private int GetLineAt(Point point) {
+            if (!this.textArea.Contains(point)) {
+                return -1;
+            }
+            int line = this.vScrollBar.Value + (point.Y - this.textArea.Top) / this.cellSize.Height;
+            return line < this.LineCount ? line : -1;
+        }
+
+        private void SetHotLine(int line) {
+            if (!this.hotTrack || !this.Enabled) {
+                line = -1;
+            }
+            if (this.hotLine != line) {
+                this.hotLine = line;
+                this.Invalidate();
+            }
         }
 
         private void ScrollBar_ValueChanged(object sender, System.EventArgs e) {
