@@ -205,6 +205,84 @@ namespace HexViewerTest.Tests {
             }
         }
 
+
+        private static void Mouse(HexViewer viewer, string method, MouseButtons button, Point point) {
+            Tester.Call(viewer, method, new MouseEventArgs(button, 1, point.X, point.Y, 0));
+        }
+
+        private static int PixelAt(HexViewer viewer, Point point) {
+            using (Bitmap bitmap = Tester.Render(viewer)) {
+                return bitmap.GetPixel(point.X, point.Y).ToArgb();
+            }
+        }
+
+        // The middle of the blank cell between address and hex block on line 2.
+        private static Point GapOfLineTwo(HexViewer viewer) {
+            Rectangle area = Tester.Field<Rectangle>(viewer, "textArea");
+            Size cell = Tester.Field<Size>(viewer, "cellSize");
+            return new Point(area.Left + 8 * cell.Width + cell.Width / 2, area.Top + 2 * cell.Height + cell.Height / 2);
+        }
+
+        [Fact]
+        public void HotTrack_BacksTheLineUnderTheMouse_OnlyWhileOn() {
+            using (Tester tester = new Tester()) {
+                HexViewer viewer = tester.Viewer;
+                Point gap = MainFormTests.GapOfLineTwo(viewer);
+                MainFormTests.Mouse(viewer, "OnMouseMove", MouseButtons.None, gap);
+                Assert.Equal(viewer.HotTrackColor.ToArgb(), MainFormTests.PixelAt(viewer, gap));
+                Tester.Call(viewer, "OnMouseLeave", System.EventArgs.Empty);
+                Assert.Equal(viewer.BackColor.ToArgb(), MainFormTests.PixelAt(viewer, gap));
+
+                tester.Get<CheckBox>("chkHotTrack").Checked = false;
+                MainFormTests.Mouse(viewer, "OnMouseMove", MouseButtons.None, gap);
+                Assert.Equal(viewer.BackColor.ToArgb(), MainFormTests.PixelAt(viewer, gap));
+                Assert.Equal("HotTrackChanged", tester.Status);
+            }
+        }
+
+        [Fact]
+        public void ContextMenu_OpensOnRightClick_OnlyWhileOn_AndItsItemsToggleFlags() {
+            using (Tester tester = new Tester()) {
+                HexViewer viewer = tester.Viewer;
+                ContextMenuStrip menu = Tester.Field<ContextMenuStrip>(viewer, "menu");
+                MainFormTests.Mouse(viewer, "OnMouseUp", MouseButtons.Right, new Point(20, 20));
+                Assert.True(menu.Visible);
+                ToolStripMenuItem upperCase = (ToolStripMenuItem)menu.Items[0];
+                Assert.Equal("Upper Case", upperCase.Text);
+                Assert.True(upperCase.Checked);
+                upperCase.PerformClick();
+                Assert.False(viewer.UpperCase);
+                Assert.Equal("UpperCaseChanged", tester.Status);
+                menu.Close();
+
+                tester.Get<CheckBox>("chkEnableContextMenu").Checked = false;
+                MainFormTests.Mouse(viewer, "OnMouseUp", MouseButtons.Right, new Point(20, 20));
+                Assert.False(menu.Visible);
+                Assert.Equal("ContextMenuEnabledChanged", tester.Status);
+            }
+        }
+
+        [Fact]
+        public void Disabled_GreysTheText_AndNeitherHotTrackNorMenuReacts() {
+            using (Tester tester = new Tester()) {
+                HexViewer viewer = tester.Viewer;
+                System.Func<Color, bool> dark = pixel => pixel.R + pixel.G + pixel.B < 150;
+                using (Bitmap bitmap = Tester.Render(viewer)) {
+                    Assert.True(MainFormTests.Count(bitmap, dark) > 100);
+                }
+                tester.Get<CheckBox>("chkEnabled").Checked = false;
+                using (Bitmap bitmap = Tester.Render(viewer)) {
+                    Assert.Equal(0, MainFormTests.Count(bitmap, dark));
+                }
+
+                Point gap = MainFormTests.GapOfLineTwo(viewer);
+                MainFormTests.Mouse(viewer, "OnMouseMove", MouseButtons.None, gap);
+                Assert.Equal(viewer.BackColor.ToArgb(), MainFormTests.PixelAt(viewer, gap));
+                MainFormTests.Mouse(viewer, "OnMouseUp", MouseButtons.Right, gap);
+                Assert.False(Tester.Field<ContextMenuStrip>(viewer, "menu").Visible);
+            }
+        }
+
     }
 
 }
