@@ -283,6 +283,32 @@ namespace HexViewerTest.Tests {
             }
         }
 
+        [Fact]
+        public void Help_OpensHexviewerChmFromTheStartFolder() {
+            string folder = System.AppDomain.CurrentDomain.BaseDirectory.TrimEnd(System.IO.Path.DirectorySeparatorChar);
+            string record = System.IO.Path.GetTempFileName();
+            string viewer = record + ".sh";
+            // Stands for the CHM viewer: records where and with what it was started.
+            System.IO.File.WriteAllText(viewer, "#!/bin/sh\necho \"$PWD|$*\" > " + record + "\n");
+            System.Diagnostics.Process.Start("chmod", "+x " + viewer).WaitForExit();
+            string before = System.Environment.CurrentDirectory;
+            System.Environment.CurrentDirectory = folder;
+            System.Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", viewer);
+            try {
+                using (Tester tester = new Tester()) {
+                    Tester.Call(tester.Form, "OnHelpButtonClicked", new System.ComponentModel.CancelEventArgs());
+                    for (int wait = 0; wait < 100 && 0 == new System.IO.FileInfo(record).Length; wait++) {
+                        System.Threading.Thread.Sleep(50);
+                    }
+                }
+            } finally {
+                System.Environment.CurrentDirectory = before;
+                System.Environment.SetEnvironmentVariable("MONO_HELP_VIEWER", null);
+            }
+            Assert.Equal(folder + "|hexviewer.chm", System.IO.File.ReadAllText(record).Trim());
+            Assert.True(System.IO.File.Exists(System.IO.Path.Combine(folder, "hexviewer.chm")));
+        }
+
     }
 
 }
