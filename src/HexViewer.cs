@@ -381,7 +381,8 @@ namespace cybero.Controls {
                 long digit = column / period * this.blockWidth + column % period;
                 long index = offset + digit / 2;
                 if (index >= this.buffer.Length) {
-                    return this.showPadding ? HexViewer.PaddingChar : ' ';
+                    // An empty buffer's line shows only its address.
+                    return (this.showPadding && 0 < this.buffer.Length) ? HexViewer.PaddingChar : ' ';
                 }
                 return this.GetDigit(0 == digit % 2 ? this.buffer[index] >> 4 : this.buffer[index]);
             }

@@ -79,12 +79,13 @@ namespace HexViewerTest.Tests {
                 viewer.BytesPerLine = 4;
                 viewer.BlockWidth = 4;
                 Assert.Equal(new[] { "00000000  6162 63..  abc" }, Tester.LinesOf(viewer));
-                viewer.ShowPadding = false;
-                viewer.UpperCase = false;
-                Assert.Equal(new[] { "00000000  6162 63    abc" }, Tester.LinesOf(viewer));
-
                 viewer.Buffer = new byte[0];
                 Assert.Equal(new[] { "00000000" }, Tester.LinesOf(viewer));
+
+                viewer.Buffer = new byte[] { 0x61, 0x62, 0x63 };
+                viewer.ShowPadding = false;
+                Assert.Equal(new[] { "00000000  6162 63    abc" }, Tester.LinesOf(viewer));
+                viewer.Buffer = new byte[0];
                 viewer.ShowEmptyAddress = false;
                 Assert.Empty(Tester.LinesOf(viewer));
                 viewer.ShowEmptyAddress = true;
