@@ -132,21 +132,20 @@ namespace HexViewerTest {
         }
 
         private void cmbAdrWidth_SelectedIndexChanged(object sender, System.EventArgs e) {
-            // SelectedItem is a boxed int from the bound array, so the text round-trip always
-            // parses.
-            this.hexViewer.AddressWidth = int.Parse(this.cmbAdrWidth.SelectedItem.ToString());
+            // The items are ints of the bound array, so the unboxing cast matches.
+            this.hexViewer.AddressWidth = (int)this.cmbAdrWidth.SelectedItem;
         }
 
         private void cmbBlkWidth_SelectedIndexChanged(object sender, System.EventArgs e) {
-            this.hexViewer.BlockWidth = int.Parse(this.cmbBlkWidth.SelectedItem.ToString());
+            this.hexViewer.BlockWidth = (int)this.cmbBlkWidth.SelectedItem;
         }
 
         private void cmbSepWidth_SelectedIndexChanged(object sender, System.EventArgs e) {
-            this.hexViewer.SeparatorWidth = int.Parse(this.cmbSepWidth.SelectedItem.ToString());
+            this.hexViewer.SeparatorWidth = (int)this.cmbSepWidth.SelectedItem;
         }
 
         private void cmbGapWidth_SelectedIndexChanged(object sender, System.EventArgs e) {
-            this.hexViewer.GapWidth = int.Parse(this.cmbGapWidth.SelectedItem.ToString());
+            this.hexViewer.GapWidth = (int)this.cmbGapWidth.SelectedItem;
         }
 
         private void cmbBorderStyle_SelectedIndexChanged(object sender, System.EventArgs e) {
