@@ -469,7 +469,7 @@ namespace cybero.Controls {
         protected override void OnMouseWheel(MouseEventArgs e) {
             if (this.vScrollBar.Visible) {
                 int last = this.vScrollBar.Maximum - this.vScrollBar.LargeChange + 1;
-                int value = this.vScrollBar.Value - e.Delta / 120 * SystemInformation.MouseWheelScrollLines;
+                int value = this.vScrollBar.Value - e.Delta / SystemInformation.MouseWheelScrollDelta * SystemInformation.MouseWheelScrollLines;
                 this.vScrollBar.Value = System.Math.Max(0, System.Math.Min(last, value));
             }
             // Another line is under the mouse now.
